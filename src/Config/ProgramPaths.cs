@@ -1,0 +1,25 @@
+/*
+ * Builds the image cache folder path under the running program's folder, ending in a backslash,
+ * and fixes the image name marker text.
+ */
+using System.IO;
+using System.Diagnostics;
+
+namespace Config
+{
+    internal class ProgramPaths
+    {
+
+        static ProgramPaths()
+        {
+            ProgramDirectory =
+                 Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) +
+                 "\\plugins\\clipboard-emoji\\cached_img\\";
+            FormatTemplate = "image";
+        }
+
+        public static readonly string ProgramDirectory;
+        public static readonly string FormatTemplate;
+
+    }
+}
