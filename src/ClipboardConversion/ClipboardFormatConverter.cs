@@ -439,9 +439,8 @@ namespace ClipboardConversion
             }
             else if (!name.Contains("."))
             {
-                // The extension is inserted three characters before the end rather than appended.
-                // For example, ab123 becomes ab.png123.
-                return name.Insert(name.Length - 3, ".png");
+                // The extension is appended. For example, ab123 becomes ab123.png.
+                return name + ".png";
             }
             return name;
         }

@@ -2,7 +2,6 @@
  * Declares the numeric codes that identify each supported chat app, the data source kinds, and how
  * a reply is handled once it is produced.
  */
-using CoreController;
 using Newtonsoft.Json.Linq;
 using FindWindow.Utility;
 
