@@ -21,7 +21,7 @@ namespace Notifications.Wpf
 
     public class NotificationManager
     {
-        public void Show(object content, string areaName = "", TimeSpan? expirationTime = null, Action onClick = null)
+        public void Show(object content, TimeSpan? expirationTime = null, Action onClick = null)
         {
             NotificationContent notification = (NotificationContent)content;
             Console.Error.WriteLine(notification.Type + ": " + notification.Title + ": " + notification.Message);
