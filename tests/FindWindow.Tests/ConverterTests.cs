@@ -1,5 +1,5 @@
 /*
- * The HTML that SEND puts on the clipboard: image paths and emoji pictures.
+ * The HTML that SEND puts on the clipboard: image paths and emoji pictures, unknown emoji left out.
  */
 using System.IO;
 using AppEnvironment;
@@ -30,6 +30,15 @@ namespace FindWindow.Tests
 
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(target));
             Assert.Contains("<img src=\"file:///" + target + "\" alt=\"Menu_Start\">", html);
+        }
+
+        [Fact]
+        public void UnknownEmojiIsLeftOut()
+        {
+            string html = ClipboardFormatConverter.ConvertToHtml("[{\"type\":1,\"value\":\"x \"},{\"type\":3,\"value\":\"Nope\"}]").data;
+            Assert.Contains("<!--StartFragment-->x <!--EndFragment-->", html);
+
+            Assert.Null(ClipboardFormatConverter.ConvertToHtml("[{\"type\":3,\"value\":\"Nope\"}]"));
         }
     }
 }
