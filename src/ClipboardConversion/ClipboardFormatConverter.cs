@@ -88,29 +88,22 @@ namespace ClipboardConversion
                 }
             }
 
-            // The fragment goes between the StartFragment and EndFragment comment markers, under a
-            // fixed Version and offset header, in the layout of the Windows HTML clipboard format.
+            // The fragment goes between the StartFragment and EndFragment comment markers, under the
+            // Version and offset header that ClipboardHTMLFormat counts, in the layout of the Windows
+            // HTML clipboard format.
             if (result != "")
             {
                 return new DataClipboardForm
                 {
                     format = DataFormats.Html,
-                    data =
-                        "Version:1.0" + Environment.NewLine +
-                        "StartHTML:0000000090" + Environment.NewLine +
-                        "EndHTML:0000000111" + Environment.NewLine +
-                        "StartFragment:0000000090" + Environment.NewLine +
-                        "EndFragment:00000001" + Environment.NewLine +
-                        "<html><body>" + Environment.NewLine +
-                        "<!--StartFragment-->" + result + "<!--EndFragment-->" + Environment.NewLine +
-                        "</body></html>"
+                    data = ClipboardHTMLFormat.GetHtmlDataString(result)
                 };
             }
 
             return null;
         }
         /// <summary>
-        /// Uses the same fixed-header HTML wrapper as ConvertToHtml, but emoji are written as their
+        /// Uses the same HTML wrapper as ConvertToHtml, but emoji are written as their
         /// CodeTable code in text form. Emoji that are not in the table are dropped. Unlike
         /// ConvertToHtml it never returns null: an empty list still gives the header around an
         /// empty fragment.
@@ -121,14 +114,13 @@ namespace ClipboardConversion
 
             string imageTemplate = "<img src=\"{0}\">";
             string textTemplate = "{0}";
-            string emojiTemplate = "<img src=\"file:///{0}\" alt=\"{1}\">";
             string result = "";
 
             foreach (JsonFormatItem item in formats)
             {
                 if (item.type == ClipboardFormatType.text)
                 {
-                    result += emojiTemplate.Replace("{0}", item.value);
+                    result += textTemplate.Replace("{0}", item.value);
                 }
                 if (item.type == ClipboardFormatType.image)
                 {
@@ -147,15 +139,7 @@ namespace ClipboardConversion
             return new DataClipboardForm
             {
                 format = DataFormats.Html,
-                data =
-                    "Version:1.0" + Environment.NewLine +
-                    "StartHTML:0000000090" + Environment.NewLine +
-                    "EndHTML:0000000111" + Environment.NewLine +
-                    "StartFragment:0000000090" + Environment.NewLine +
-                    "EndFragment:00000001" + Environment.NewLine +
-                    "<html><body>" + Environment.NewLine +
-                    "<!--StartFragment-->" + result + "<!--EndFragment-->" + Environment.NewLine +
-                    "</body></html>"
+                data = ClipboardHTMLFormat.GetHtmlDataString(result)
             };
         }
         /// <summary>
@@ -333,23 +317,14 @@ namespace ClipboardConversion
             };
         }
         /// <summary>
-        /// Uses the same fixed HTML header and footer as the other HTML converters. Text is copied
+        /// Uses the same HTML header and footer as the other HTML converters. Text is copied
         /// except that each &lt;br&gt; becomes an empty div. Each image path is written as the
         /// content of an &lt;img&gt; element, not as a src attribute.
         /// </summary>
         public static DataClipboardForm ConvertToEscapedText(string json)
         {
-            string header = "Version:1.0" + Environment.NewLine +
-                           "StartHTML:0000000090" + Environment.NewLine +
-                           "EndHTML:0000000111" + Environment.NewLine +
-                           "StartFragment:0000000090" + Environment.NewLine +
-                           "EndFragment:00000001" + Environment.NewLine +
-                           "<html><body>" + Environment.NewLine +
-                           "<!--StartFragment-->";
             string textTemplate = "{0}";
             string imageTemplate = "<img>{0}</img>";
-            string footer = "<!--EndFragment-->" + Environment.NewLine +
-                           "</body></html>";
             string result = "";
 
             JsonFormatList formats = ClipboardJsonConverter.DeserializeFormatList(json);
@@ -372,7 +347,7 @@ namespace ClipboardConversion
             return new DataClipboardForm
             {
                 format = DataFormats.Html,
-                data = header + result + footer
+                data = ClipboardHTMLFormat.GetHtmlDataString(result)
             };
         }
         /// <summary>
@@ -381,17 +356,8 @@ namespace ClipboardConversion
         /// </summary>
         public static DataClipboardForm ConvertToEscapedHtml(string json)
         {
-            string header = "Version:1.0" + Environment.NewLine +
-                           "StartHTML:0000000090" + Environment.NewLine +
-                           "EndHTML:0000000111" + Environment.NewLine +
-                           "StartFragment:0000000090" + Environment.NewLine +
-                           "EndFragment:00000001" + Environment.NewLine +
-                           "<html><body>" + Environment.NewLine +
-                           "<!--StartFragment-->";
             string textTemplate = "{0}";
             string imageTemplate = @"<img src=\""{0}\"">";
-            string footer = "<!--EndFragment-->" + Environment.NewLine +
-                           "</body></html>";
             string result = "";
 
             JsonFormatList formats = ClipboardJsonConverter.DeserializeFormatList(json);
@@ -414,7 +380,7 @@ namespace ClipboardConversion
             return new DataClipboardForm
             {
                 format = DataFormats.Html,
-                data = header + result + footer
+                data = ClipboardHTMLFormat.GetHtmlDataString(result)
             };
         }
 
@@ -433,7 +399,7 @@ namespace ClipboardConversion
             {
                 return name;
             }
-            else if (name.LastIndexOf(".png") == name.Length - 4)
+            else if (name.EndsWith(".png"))
             {
                 return name;
             }

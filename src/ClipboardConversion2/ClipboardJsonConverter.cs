@@ -234,10 +234,9 @@ namespace ClipboardConversion2
             foreach (JsonFormatItem item in j)
             {
                 if (item.type == ClipboardFormatType.image){
-                    // A value is kept only if it does not already occur inside re, the
-                    // concatenation of kept values. re2 holds the kept values in the order first
-                    // seen.
-                    if (!re.Contains(item.value)){
+                    // A value is kept only if it is not already one of the kept values in re2,
+                    // which holds them in the order first seen; re is their concatenation.
+                    if (!re2.Contains(item.value)){
                         re += item.value;
                         re2.Add(item.value);
                     }

@@ -62,19 +62,19 @@ namespace GRhGCF7FUsxFBRoKyS {
                 }
                 if (item.type == ClipboardFormatType.emoji) {
                     // An emoji whose URL is null or empty is left out of the output entirely,
-                    // although its local path is still computed first.
+                    // before its local path is computed.
                     string emojiUrl =
                         DZSTtWYcaBLc4k6PYG.DBwOQwODoB(item.value);
-                    // The local file name is built from the emoji's TKisOQG8fF value plus a fixed
-                    // suffix (key 472), so emojis with equal values share one path and one file
-                    // across calls.
-                    string
-                        emojiPath = O3M732UViUuxaAsb15.AqI0sBkCuy +
-                             DZSTtWYcaBLc4k6PYG.jROO4K5U3t(item.value)
-                                 .TKisOQG8fF()
-                                 .ToString() +
-                             EQwCPPAcX35h4XUg0c.y0hsKUwUnL(472);
                     if ((object)emojiUrl != null && emojiUrl != "") {
+                        // The local file name is built from the emoji's TKisOQG8fF value plus a fixed
+                        // suffix (key 472), so emojis with equal values share one path and one file
+                        // across calls.
+                        string
+                            emojiPath = O3M732UViUuxaAsb15.AqI0sBkCuy +
+                                 DZSTtWYcaBLc4k6PYG.jROO4K5U3t(item.value)
+                                     .TKisOQG8fF()
+                                     .ToString() +
+                                 EQwCPPAcX35h4XUg0c.y0hsKUwUnL(472);
                         // The fetch is attempted only when no file exists at that path; an
                         // existing file is reused as is.
                         if (!File.Exists(emojiPath))

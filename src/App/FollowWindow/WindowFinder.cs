@@ -690,6 +690,7 @@ namespace App.FollowWindow
                         windowHandle = savedHandle;
                     }
                 }
+                foreach (Process process in processes) process.Dispose();
                 FindWindow.DataFollowWindowResult result = new FindWindow.DataFollowWindowResult();
                 result.handle = windowHandle;
                 result.border = 0;

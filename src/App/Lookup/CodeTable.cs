@@ -817,13 +817,12 @@ namespace App.Lookup
 			}
 			else
 			{
-				// Untagged names ending in ".lang" lose everything from the first dot onward, so
-				// "Start_Menu.lang" gives "Start_Menu". A dot earlier in the string would cut it
-				// at that earlier point.
+				// Untagged names ending in ".lang" lose their folder part, then everything from the
+				// first dot of the file name onward, so "C:\a.b\Start_Menu.lang" gives "Start_Menu".
 				bool flag2 = o.Contains(".lang");
 				if (flag2)
 				{
-					text = o.Split(new char[]
+					text = o.Substring(o.LastIndexOfAny(new char[] { '\\', '/' }) + 1).Split(new char[]
 					{
 						'.'
 					})[0];
