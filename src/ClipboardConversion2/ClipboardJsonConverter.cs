@@ -230,14 +230,12 @@ namespace ClipboardConversion2
         {
             var j = JsonConvert.DeserializeObject<JsonFormatList>(o);
             List<string> re2 = new List<string>() ;
-            string re = "";
             foreach (JsonFormatItem item in j)
             {
                 if (item.type == ClipboardFormatType.image){
                     // A value is kept only if it is not already one of the kept values in re2,
-                    // which holds them in the order first seen; re is their concatenation.
+                    // which holds them in the order first seen.
                     if (!re2.Contains(item.value)){
-                        re += item.value;
                         re2.Add(item.value);
                     }
                 }
