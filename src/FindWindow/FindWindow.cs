@@ -43,7 +43,7 @@ namespace FindWindow
 		public FindWindow()
 		{
 			// Only construction runs this; the static members never call it.
-			Placeholder.Initialize();
+			WindowListInitializer.Initialize();
 		}
 	}
 }

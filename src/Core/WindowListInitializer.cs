@@ -6,7 +6,7 @@ using FindWindow;
 
 namespace Core
 {
-    class Placeholder
+    class WindowListInitializer
     {
         public static void Initialize()
         {
