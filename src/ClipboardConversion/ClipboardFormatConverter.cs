@@ -37,7 +37,7 @@ namespace ClipboardConversion
         /// </summary>
         static ClipboardFormatConverter()
         {
-            _rootPath = ProgramPaths.ProgramDirectory;
+            _rootPath = ProgramPaths.CachedImageDirectory;
         }
         /// <summary>
         /// Builds an HTML clipboard fragment: text goes in inline, images become img tags on cached

@@ -12,13 +12,13 @@ namespace Config
 
         static ProgramPaths()
         {
-            ProgramDirectory =
+            CachedImageDirectory =
                  Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) +
                  "\\plugins\\clipboard-emoji\\cached_img\\";
             FormatTemplate = "image";
         }
 
-        public static readonly string ProgramDirectory;
+        public static readonly string CachedImageDirectory;
         public static readonly string FormatTemplate;
 
     }

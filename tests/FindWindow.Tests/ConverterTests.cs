@@ -20,7 +20,7 @@ namespace FindWindow.Tests
         public void ImageWithoutExtensionGetsPngAppended()
         {
             string html = ClipboardFormatConverter.ConvertToHtml("[{\"type\":2,\"value\":\"ab123\"},{\"type\":2,\"value\":\"pic.png\"},{\"type\":2,\"value\":\"abc\"}]").data;
-            Assert.Contains("<img src=\"" + ProgramPaths.ProgramDirectory + "ab123.png\"><img src=\"" + ProgramPaths.ProgramDirectory + "pic.png\"><img src=\"" + ProgramPaths.ProgramDirectory + "abc.png\">", html);
+            Assert.Contains("<img src=\"" + ProgramPaths.CachedImageDirectory + "ab123.png\"><img src=\"" + ProgramPaths.CachedImageDirectory + "pic.png\"><img src=\"" + ProgramPaths.CachedImageDirectory + "abc.png\">", html);
         }
 
         [Fact]
