@@ -20,73 +20,73 @@ namespace ClipboardConversion2
         /// <summary>
         /// 获取所有图片数据
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="json"></param>
         /// <returns></returns>
-        public static string GetImageValuesFromJson(string o)
+        public static string GetImageValuesFromJson(string json)
         {
             // A JSON literal null deserializes to null, and the foreach then throws
             // NullReferenceException. Malformed JSON throws from JsonConvert. Neither is caught
             // here.
-            var j = JsonConvert.DeserializeObject<JsonFormatList>(o);
-            string re = ""; 
+            var list = JsonConvert.DeserializeObject<JsonFormatList>(json);
+            string images = ""; 
 
-            foreach (JsonFormatItem item in j)
+            foreach (JsonFormatItem item in list)
             {
                 if (item.type == ClipboardFormatType.image){
                     // Every image, the last included, gets the marker appended. Images "a" and "b"
                     // give "a<!---->b<!---->", and no images give an empty string.
-                    re += item.value + "<!---->";
+                    images += item.value + "<!---->";
                 }
             }
 
             
-            return re; ;
+            return images;
         }
 
  /// <summary>
         /// 获取所有图片数据
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="list"></param>
         /// <returns></returns>
-        public static string GetImageValues(JsonFormatList o)
+        public static string GetImageValues(JsonFormatList list)
         {
             // Gives the same result as GetImageValuesFromJson for a list already parsed, for
             // instance by DeserializeFormatList. Callers can parse once and query several times.
-            string re = "";
+            string images = "";
 
-            foreach (JsonFormatItem item in o)
+            foreach (JsonFormatItem item in list)
             {
                 if (item.type == ClipboardFormatType.image){
-                    re += item.value + "<!---->";
+                    images += item.value + "<!---->";
                 }
             }
             
             
-            return re; ;
+            return images;
         }
 
 
         /// <summary>
         /// 获取文本，只不包含emoji
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="json"></param>
         /// <returns></returns>
-        public static string GetTextFromJson(string o)
+        public static string GetTextFromJson(string json)
         {
-            var j = JsonConvert.DeserializeObject<JsonFormatList>(o);
-            string re = "";
+            var list = JsonConvert.DeserializeObject<JsonFormatList>(json);
+            string text = "";
 
-            foreach(JsonFormatItem item in j)
+            foreach(JsonFormatItem item in list)
             {
                 // Only the text type counts, and emoji and image items are skipped. Text "Hi"
                 // followed by emoji "X" gives "Hi".
                 if (item.type == ClipboardFormatType.text)
                 {
-                    re += item.value;
+                    text += item.value;
                 }
             }
 
-            return re;
+            return text;
         }
 
 
@@ -95,152 +95,151 @@ namespace ClipboardConversion2
         /// <summary>
         /// 提取文本和图片，合成为JsonFormatTextOrImage对象
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="json"></param>
         /// <returns></returns>
-        public static JsonFormatTextOrImage ParseTextOrImageJson(string o)
+        public static JsonFormatTextOrImage ParseTextOrImageJson(string json)
         {
 
-            JsonFormatTextOrImage t = new JsonFormatTextOrImage();
+            JsonFormatTextOrImage result = new JsonFormatTextOrImage();
 
-            var j = JsonConvert.DeserializeObject<JsonFormatList>(o);
-            string re = "";
-            string re2 = "";
-            foreach (JsonFormatItem item in j)
+            var list = JsonConvert.DeserializeObject<JsonFormatList>(json);
+            string text = "";
+            string images = "";
+            foreach (JsonFormatItem item in list)
             {
                 // Both tests run for every item, but a type matches at most one of them. Items of
                 // any other type add nothing.
                 if (item.type == ClipboardFormatType.text)
                 {
-                    re += item.value;
+                    text += item.value;
                 }
                 if (item.type == ClipboardFormatType.image){
-                    re2 += item.value + "<!---->";
+                    images += item.value + "<!---->";
                 }
             }
 
-            t.text = re;
+            result.text = text;
             // Replacing the marker with commas keeps a trailing comma: images "a" and "b" become
             // "a,b,". Splitting on commas therefore yields an empty last entry.
-            t.image = re2.Replace("<!---->", ",");
+            result.image = images.Replace("<!---->", ",");
 
-            return t;
+            return result;
 
         }
 
 /// <summary>
         /// 提取文本和图片emoji，合成为JsonFormatTextOrImage对象
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="json"></param>
         /// <returns></returns>
-        public static JsonFormatTextOrImage ParseTextEmojiOrImageJson(string o)
+        public static JsonFormatTextOrImage ParseTextEmojiOrImageJson(string json)
         {
 
-            JsonFormatTextOrImage t = new JsonFormatTextOrImage();
+            JsonFormatTextOrImage result = new JsonFormatTextOrImage();
 
-            var j = JsonConvert.DeserializeObject<JsonFormatList>(o);
-            string re = "";
-            string re2 = "";
-            foreach (JsonFormatItem item in j)
+            var list = JsonConvert.DeserializeObject<JsonFormatList>(json);
+            string text = "";
+            string images = "";
+            foreach (JsonFormatItem item in list)
             {
                 if (item.type == ClipboardFormatType.text)
                 {
-                    re += item.value;
+                    text += item.value;
                 }
                 if (item.type == ClipboardFormatType.image){
-                    re2 += item.value + "<!---->";
+                    images += item.value + "<!---->";
                 }
                 // Emoji values join the text string in document order, interleaved with the text.
                 // Text "Hi", emoji "X" and text "!" give "HiX!".
                 if (item.type == ClipboardFormatType.emoji)
                 {
-                    re += item.value;
+                    text += item.value;
                 }
             }
 
-            t.text = re;
-            t.image = re2.Replace("<!---->",",");
-            return t;
+            result.text = text;
+            result.image = images.Replace("<!---->",",");
+            return result;
 
         }
 
         /// <summary>
         /// 获取文本，只不包含emoji
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="list"></param>
         /// <returns></returns>
-        public static string GetTextValues(JsonFormatList o)
+        public static string GetTextValues(JsonFormatList list)
         {
-            string re = "";
-            foreach (JsonFormatItem item in o)
+            string text = "";
+            foreach (JsonFormatItem item in list)
             {
                 if (item.type == ClipboardFormatType.text)
                 {
-                    re += item.value;
+                    text += item.value;
                 }
             }
-            return re;
+            return text;
         }
 
         /// <summary>
         /// 获取文本，且包含emoji
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="list"></param>
         /// <returns></returns>
-        public static string GetTextAndEmojiValues(JsonFormatList o)
+        public static string GetTextAndEmojiValues(JsonFormatList list)
         {
 
-            string re = "";
+            string text = "";
 
             // Works like the text part of ParseTextEmojiOrImageJson, but on a list already parsed.
-            foreach (JsonFormatItem item in o)
+            foreach (JsonFormatItem item in list)
             {
                 if (item.type == ClipboardFormatType.text)
                 {
-                    re += item.value;
+                    text += item.value;
                 }
                 if (item.type == ClipboardFormatType.emoji)
                 {
-                    re += item.value;
+                    text += item.value;
                 }
 
             }
 
-            return re;
+            return text;
         }
 
         /// <summary>
         /// 将JSON字符串转为JsonFormatList对象
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="json"></param>
         /// <returns></returns>
-        public static JsonFormatList DeserializeFormatList(string o)
+        public static JsonFormatList DeserializeFormatList(string json)
         {
             // Returns whatever JsonConvert produces, which is null for a JSON null. Callers
             // passing the result to the list-based methods must check for it.
-            var j = JsonConvert.DeserializeObject<JsonFormatList>(o);
-            return j;
+            return JsonConvert.DeserializeObject<JsonFormatList>(json);
         }
 
         /// <summary>
         /// 获取所有去重后图片数据
         /// </summary>
-        /// <param name="o">JSON字符串</param>
+        /// <param name="json">JSON字符串</param>
         /// <returns></returns>
-        public static List<string> GetDistinctImageValues(string o)
+        public static List<string> GetDistinctImageValues(string json)
         {
-            var j = JsonConvert.DeserializeObject<JsonFormatList>(o);
-            List<string> re2 = new List<string>() ;
-            foreach (JsonFormatItem item in j)
+            var list = JsonConvert.DeserializeObject<JsonFormatList>(json);
+            List<string> images = new List<string>() ;
+            foreach (JsonFormatItem item in list)
             {
                 if (item.type == ClipboardFormatType.image){
-                    // A value is kept only if it is not already one of the kept values in re2,
+                    // A value is kept only if it is not already one of the kept values in images,
                     // which holds them in the order first seen.
-                    if (!re2.Contains(item.value)){
-                        re2.Add(item.value);
+                    if (!images.Contains(item.value)){
+                        images.Add(item.value);
                     }
                 }
             }
-            return re2;
+            return images;
         }
     }
 }
