@@ -27,9 +27,9 @@ namespace ClipboardWriting
         /// <summary>
         /// 设置剪切格式
         /// </summary>
-        /// <param name="o">参数一</param>
+        /// <param name="form">参数一</param>
         /// <returns></returns>
-        public static bool TrySetClipboardUtf8(DataClipboardForm o, string r = "")
+        public static bool TrySetClipboardUtf8(DataClipboardForm form, string plainText = "")
         {
 
             // Returns false before any work, so to the caller a blocked clipboard looks the same
@@ -38,27 +38,27 @@ namespace ClipboardWriting
 
             try
             {
-                if (o == null || o.data == null)
+                if (form == null || form.data == null)
                 {
                     return false;
                 }
                 // The payload is handed over as a MemoryStream of encoded bytes, so the receiving
-                // program gets raw bytes under o.format rather than a .NET string. For example,
+                // program gets raw bytes under form.format rather than a .NET string. For example,
                 // "é" becomes the two UTF-8 bytes C3 A9.
-                byte[] text = Encoding.UTF8.GetBytes(o.data);
+                byte[] text = Encoding.UTF8.GetBytes(form.data);
                 MemoryStream textStream = new MemoryStream(text.Length);
                 textStream.Write(text, 0, text.Length);
 
                 DataObject data = new DataObject();
-                // When r is null or empty, only the custom format is set. Otherwise the same r is
-                // offered as both Text and UnicodeText, so ordinary paste targets get readable
-                // text.
-                if (r != null && r != "")
+                // When plainText is null or empty, only the custom format is set. Otherwise the
+                // same plainText is offered as both Text and UnicodeText, so ordinary paste
+                // targets get readable text.
+                if (plainText != null && plainText != "")
                 {
-                    data.SetData(DataFormats.Text, r); // 文本格式
-                    data.SetData(DataFormats.UnicodeText, r); // Unicode格式
+                    data.SetData(DataFormats.Text, plainText); // 文本格式
+                    data.SetData(DataFormats.UnicodeText, plainText); // Unicode格式
                 }
-                data.SetData(o.format, textStream);
+                data.SetData(form.format, textStream);
                 // Passing true keeps the data on the clipboard after this process exits.
                 // SetDataObject retries five times, 200 ms apart, before throwing, and that
                 // exception becomes false below.
@@ -87,12 +87,12 @@ namespace ClipboardWriting
         }
 
         // 设置默认编码剪贴板，会乱码
-        public static bool TrySetClipboardDefaultEncoding(DataClipboardForm o, string r = "")
+        public static bool TrySetClipboardDefaultEncoding(DataClipboardForm form, string plainText = "")
         {
             if (NotifyIfClipboardBlocked()) return false;
 
 
-            if (o == null || o.data == null)
+            if (form == null || form.data == null)
             {
                 return false;
             }
@@ -100,7 +100,7 @@ namespace ClipboardWriting
 
             // On .NET Framework, Encoding.Default is the system ANSI code page. Characters outside
             // that page are replaced, and the consumer must decode with the same page.
-            byte[] text = Encoding.Default.GetBytes(o.data);
+            byte[] text = Encoding.Default.GetBytes(form.data);
             MemoryStream textStream = new MemoryStream(text.Length);
             textStream.Write(text, 0, text.Length);
             // Encoding and stream setup run before the try, so any exception they raise reaches
@@ -108,12 +108,12 @@ namespace ClipboardWriting
             try
             {
                 DataObject data = new DataObject();
-                if (r != null && r != "")
+                if (plainText != null && plainText != "")
                 {
-                    data.SetData(DataFormats.Text, r); // 文本格式
-                    data.SetData(DataFormats.UnicodeText, r); // Unicode格式
+                    data.SetData(DataFormats.Text, plainText); // 文本格式
+                    data.SetData(DataFormats.UnicodeText, plainText); // Unicode格式
                 }
-                data.SetData(o.format, textStream);
+                data.SetData(form.format, textStream);
 
                 Clipboard.SetDataObject(data, true, 5, 200);
                 return true;
@@ -125,11 +125,11 @@ namespace ClipboardWriting
 
         }
         // 设置Unicode编码剪贴板
-        public static bool TrySetClipboardUnicode(DataClipboardForm o, string r = "")
+        public static bool TrySetClipboardUnicode(DataClipboardForm form, string plainText = "")
         {
             if (NotifyIfClipboardBlocked())  return false;
 
-            if (o == null || o.data == null)
+            if (form == null || form.data == null)
             {
                 return false;
             }
@@ -137,18 +137,18 @@ namespace ClipboardWriting
 
             // Encoding.Unicode is UTF-16 little-endian with no byte-order mark, two bytes per
             // basic character, so "AB" becomes 41 00 42 00.
-            byte[] text = Encoding.Unicode.GetBytes(o.data);
+            byte[] text = Encoding.Unicode.GetBytes(form.data);
             MemoryStream textStream = new MemoryStream(text.Length);
             textStream.Write(text, 0, text.Length);
             try
             {
                 DataObject data = new DataObject();
-                if (r != null && r != "")
+                if (plainText != null && plainText != "")
                 {
-                    data.SetData(DataFormats.Text, r); // 文本格式
-                    data.SetData(DataFormats.UnicodeText, r); // Unicode格式
+                    data.SetData(DataFormats.Text, plainText); // 文本格式
+                    data.SetData(DataFormats.UnicodeText, plainText); // Unicode格式
                 }
-                data.SetData(o.format, textStream);
+                data.SetData(form.format, textStream);
                 Clipboard.SetDataObject(data, true, 5, 200);
                 return true;
             }
@@ -160,7 +160,7 @@ namespace ClipboardWriting
         }
 
         // 设置普通文本剪贴板
-        public static void SetClipboardUnicodeText(string o)
+        public static void SetClipboardUnicodeText(string text)
         {
             // Unlike the Try writers, this checks for a holding window silently and returns
             // without a notification or a result.
@@ -173,10 +173,10 @@ namespace ClipboardWriting
             {
                 // Null or empty text writes nothing and leaves the clipboard as it was. Only
                 // UnicodeText is set, and any failure is swallowed.
-                if (o != null && o != "")
+                if (text != null && text != "")
                 {
                     DataObject data = new DataObject();
-                    data.SetData(DataFormats.UnicodeText, o); // Unicode格式
+                    data.SetData(DataFormats.UnicodeText, text); // Unicode格式
                     Clipboard.SetDataObject(data, true, 5, 200);
                 }
             }
