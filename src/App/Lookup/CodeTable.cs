@@ -46,17 +46,17 @@ namespace App.Lookup
 			{
 				return this.kind;
 			}
-			public void SetKind(int o)
+			public void SetKind(int kind)
 			{
-				this.kind = o;
+				this.kind = kind;
 			}
 			public int GetCode()
 			{
 				return this.code;
 			}
-			public void SetCode(int o)
+			public void SetCode(int code)
 			{
-				this.code = o;
+				this.code = code;
 			}
 		}
 		/// <summary>
@@ -739,12 +739,12 @@ namespace App.Lookup
 		/// entry returned is the shared instance, so calling SetKind or SetCode on it changes the
 		/// table for every caller.
 		/// </summary>
-		public static CodeTable.CodeEntry Find(string o)
+		public static CodeTable.CodeEntry Find(string name)
 		{
 			CodeTable.CodeEntry result;
-			if (CodeTable.entries.ContainsKey(o))
+			if (CodeTable.entries.ContainsKey(name))
 			{
-				result = CodeTable.entries[o];
+				result = CodeTable.entries[name];
 			}
 			else
 			{
@@ -757,12 +757,12 @@ namespace App.Lookup
 		/// is joined to the name as a plain string with no separator added. For "Start_Menu" the
 		/// result is ExeDirPath7 + "Start_Menu.lang", and an unknown name returns "" instead.
 		/// </summary>
-		public static string BuildKeyUrl(string o)
+		public static string BuildKeyUrl(string name)
 		{
 			string result;
-			if (CodeTable.entries.ContainsKey(o))
+			if (CodeTable.entries.ContainsKey(name))
 			{
-				result = AppEnvironment.AppPaths.ExeDirPath7 + o + ".lang";
+				result = AppEnvironment.AppPaths.ExeDirPath7 + name + ".lang";
 			}
 			else
 			{
@@ -775,12 +775,12 @@ namespace App.Lookup
 		/// to code 50 and gives ExeDirPath7 + "50.txt", while "Start_Run" gives ExeDirPath7 +
 		/// "19.txt". As in BuildKeyUrl, no separator is inserted, and an unknown name returns "".
 		/// </summary>
-		public static string BuildCodeUrl(string o)
+		public static string BuildCodeUrl(string name)
 		{
 			string result;
-			if (CodeTable.entries.ContainsKey(o))
+			if (CodeTable.entries.ContainsKey(name))
 			{
-				result = AppEnvironment.AppPaths.ExeDirPath7 + CodeTable.entries[o].GetCode().ToString() + ".txt";
+				result = AppEnvironment.AppPaths.ExeDirPath7 + CodeTable.entries[name].GetCode().ToString() + ".txt";
 			}
 			else
 			{
@@ -793,22 +793,21 @@ namespace App.Lookup
 		/// otherwise it returns "". The input must not be null, because Contains is called on it
 		/// before any try block.
 		/// </summary>
-		public static string ExtractKey(string o)
+		public static string ExtractKey(string path)
 		{
 			string text = "";
 			// Inputs holding either tag are reduced to the text after their last underscore.
 			// Because that text contains no underscore itself, this branch can only match keys
 			// without one, such as "Menu", "Desktop" or "Wallpaper".
-			bool flag = o.Contains("_Xxx") || o.Contains("_Yyy");
-			if (flag)
+			if (path.Contains("_Xxx") || path.Contains("_Yyy"))
 			{
 				try
 				{
-					// With r set to true the extension is dropped before trimming. For example,
+					// With dropExtension true the extension is dropped before trimming. For example,
 					// "Help_Xxx_Menu.lang" becomes "Help_Xxx_Menu", then "Menu", which is a key.
 					// Any exception from the path methods, such as one caused by invalid path
 					// characters, is caught below and turned into "".
-					text = CodeTable.GetBaseName(o, true);
+					text = CodeTable.GetBaseName(path, true);
 				}
 				catch
 				{
@@ -819,10 +818,9 @@ namespace App.Lookup
 			{
 				// Untagged names ending in ".lang" lose their folder part, then everything from the
 				// first dot of the file name onward, so "C:\a.b\Start_Menu.lang" gives "Start_Menu".
-				bool flag2 = o.Contains(".lang");
-				if (flag2)
+				if (path.Contains(".lang"))
 				{
-					text = o.Substring(o.LastIndexOfAny(new char[] { '\\', '/' }) + 1).Split(new char[]
+					text = path.Substring(path.LastIndexOfAny(new char[] { '\\', '/' }) + 1).Split(new char[]
 					{
 						'.'
 					})[0];
@@ -831,7 +829,7 @@ namespace App.Lookup
 				{
 					// Any other input is treated as a topic name already and is checked against
 					// the table as it stands.
-					text = o;
+					text = path;
 				}
 			}
 			string result;
@@ -849,28 +847,26 @@ namespace App.Lookup
 		}
 		/// <summary>
 		/// Reduces a path to the text after its last underscore and then after its last dot. The
-		/// result depends on r. For "Help_Menu.lang" with r true, the extension is dropped first,
-		/// giving "Help_Menu" and then "Menu". With r false the extension is kept: "Menu.lang" then
-		/// "lang".
+		/// result depends on dropExtension. For "Help_Menu.lang" with dropExtension true, the
+		/// extension is dropped first, giving "Help_Menu" and then "Menu". With dropExtension false
+		/// the extension is kept: "Menu.lang" then "lang".
 		/// </summary>
-		public static string GetBaseName(string o, bool r = false)
+		public static string GetBaseName(string path, bool dropExtension = false)
 		{
 			string text = "";
-			bool flag = r;
-			if (flag)
+			if (dropExtension)
 			{
-				text = Path.GetFileNameWithoutExtension(o);
+				text = Path.GetFileNameWithoutExtension(path);
 			}
 			else
 			{
 				// GetFileName keeps the extension, which is why the second trim below returns the
-				// extension text when r is false.
-				text = Path.GetFileName(o);
+				// extension text when dropExtension is false.
+				text = Path.GetFileName(path);
 			}
 			// A null name, or a name of zero or one characters, skips both trims and is returned
 			// unchanged.
-			bool flag2 = text != null && text.Length > 1;
-			if (flag2)
+			if (text != null && text.Length > 1)
 			{
 				// When no underscore is present, LastIndexOf returns -1, so the substring starts
 				// at 0 and the whole text is kept. The same holds for the dot on the next line.
