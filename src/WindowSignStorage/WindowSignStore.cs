@@ -32,25 +32,25 @@ namespace WindowSignStorage
             }, ConfigurationUserLevel.None);
         }
 
-        public static bool GetSignState(windowSign o)
+        public static bool GetSignState(windowSign sign)
         {
-            if (!signStates.ContainsKey(o)) signStates.Add(o, LoadSignSetting(((int)o).ToString() ?? ""));
-            return signStates[o];
+            if (!signStates.ContainsKey(sign)) signStates.Add(sign, LoadSignSetting(((int)sign).ToString()));
+            return signStates[sign];
         }
 
-        public static void SetSignState(windowSign o, bool r)
+        public static void SetSignState(windowSign sign, bool isEnable)
         {
             // Only a flag already cached is updated here. An uncached flag stays absent, and the
             // next GetSignState reads back the value saved below.
-            if (signStates.ContainsKey(o)) signStates[o] = r;
-            SaveSignSetting(((int)o).ToString() ?? "", r);
+            if (signStates.ContainsKey(sign)) signStates[sign] = isEnable;
+            SaveSignSetting(((int)sign).ToString(), isEnable);
         }
 
 
-        private static bool SaveSignSetting(string o, bool r)
+        private static bool SaveSignSetting(string key, bool isEnable)
         {
             string value = "disabled";
-            if (r)
+            if (isEnable)
             {
                 value = "enabled";
             }
@@ -60,19 +60,19 @@ namespace WindowSignStorage
                 // An existing key is overwritten and a missing one is added. Saving with Modified
                 // writes the changed settings, and RefreshSection makes ConfigurationManager
                 // reread the section.
-                KeyValueConfigurationElement conElement = conf.AppSettings.Settings[o]; 
+                KeyValueConfigurationElement conElement = conf.AppSettings.Settings[key]; 
                 if (conElement != null)
                 {
-                    conf.AppSettings.Settings[o].Value = value;
+                    conf.AppSettings.Settings[key].Value = value;
                 }
                 else
                 {
-                    conf.AppSettings.Settings.Add(o, value);
+                    conf.AppSettings.Settings.Add(key, value);
                 }
             }
             catch (Exception)
             {
-                conf.AppSettings.Settings.Add(o, value);
+                conf.AppSettings.Settings.Add(key, value);
             }
 
             conf.Save(ConfigurationSaveMode.Modified);
@@ -81,36 +81,36 @@ namespace WindowSignStorage
         }
 
 
-        private static bool LoadSignSetting(string o)
+        private static bool LoadSignSetting(string key)
         {
 
             Configuration conf = OpenAppConfiguration();
             try
             {
-                KeyValueConfigurationElement conElement = conf.AppSettings.Settings[o];
+                KeyValueConfigurationElement conElement = conf.AppSettings.Settings[key];
                 if (conElement != null)
                 {
-                    string value = conf.AppSettings.Settings[o].Value;
+                    string value = conf.AppSettings.Settings[key].Value;
                     return value == "enabled";
                 }
                 else
                 {
                     // A missing key is created with an empty value and saved. The first read of a
                     // new flag therefore returns false and leaves an entry for it in the file.
-                    conf.AppSettings.Settings.Add(o, "");
+                    conf.AppSettings.Settings.Add(key, "");
                     conf.Save(ConfigurationSaveMode.Modified);
                     ConfigurationManager.RefreshSection("appSettings");
-                    string value = conf.AppSettings.Settings[o].Value;
+                    string value = conf.AppSettings.Settings[key].Value;
                     return value == "enabled";
                 }
             }
             catch (Exception)
             {
-                conf.AppSettings.Settings.Add(o, "");
+                conf.AppSettings.Settings.Add(key, "");
                 conf.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("appSettings");
 
-                string value = conf.AppSettings.Settings[o].Value;
+                string value = conf.AppSettings.Settings[key].Value;
                 return value == "enabled";
             }
         }
