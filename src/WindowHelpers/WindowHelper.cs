@@ -28,24 +28,24 @@ namespace WindowHelpers
         [DllImport("user32.dll")]
         private static extern bool GetWindowRect(IntPtr hWnd, out RECT lpRect);
 
-        public static string GetWindowTitle(int o)
+        public static string GetWindowTitle(int handle)
         {
             StringBuilder title = new StringBuilder(512);
-            GetWindowTextW((IntPtr)o, title, title.Capacity);
+            GetWindowTextW((IntPtr)handle, title, title.Capacity);
             return title.ToString();
         }
 
-        public static string GetWindowClassName(int o)
+        public static string GetWindowClassName(int handle)
         {
             StringBuilder name = new StringBuilder(256);
-            GetClassNameW((IntPtr)o, name, name.Capacity);
+            GetClassNameW((IntPtr)handle, name, name.Capacity);
             return name.ToString();
         }
 
-        public static WindowSize GetWindowSizeRaw(int o)
+        public static WindowSize GetWindowSizeRaw(int handle)
         {
             RECT rect;
-            GetWindowRect((IntPtr)o, out rect);
+            GetWindowRect((IntPtr)handle, out rect);
             return new WindowSize { width = rect.Right - rect.Left, height = rect.Bottom - rect.Top };
         }
     }

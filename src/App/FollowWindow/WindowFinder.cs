@@ -37,9 +37,9 @@ namespace App.FollowWindow
         /// </summary>
         static int windowHandle = 0;
         /// <summary>
-        /// Copy of FindFollowWindow's r flag. When it is true, every detector asks WindowSignStore
-        /// about its own sign and returns null if that sign is off. When it is false, no detector
-        /// queries the store.
+        /// Copy of FindFollowWindow's checkEnabled flag. When it is true, every detector asks
+        /// WindowSignStore about its own sign and returns null if that sign is off. When it is
+        /// false, no detector queries the store.
         /// </summary>
         static bool checkSign = false;
         /// <summary>
@@ -56,12 +56,12 @@ namespace App.FollowWindow
         /// concurrently, or one call's title, class and handle would replace another's in
         /// mid-search.
         /// </summary>
-        public static FindWindow.DataFollowWindowResult FindFollowWindow(int o, bool r = false)
+        public static FindWindow.DataFollowWindowResult FindFollowWindow(int handle, bool checkEnabled = false)
         {
-            windowTitle = WindowHelpers.WindowHelper.GetWindowTitle(o);
-            windowClass = WindowHelpers.WindowHelper.GetWindowClassName(o);
-            windowHandle = o;
-            checkSign = r;
+            windowTitle = WindowHelpers.WindowHelper.GetWindowTitle(handle);
+            windowClass = WindowHelpers.WindowHelper.GetWindowClassName(handle);
+            windowHandle = handle;
+            checkSign = checkEnabled;
             FindWindow.DataFollowWindowResult result = null;
             // Order matters. A window that passes several detectors' tests is credited to
             // whichever comes first here. A detector that returns null, even one that recognised
@@ -137,7 +137,7 @@ namespace App.FollowWindow
             result = 万能();
             if (result != null) return result;
             // Reached only when 万能 also declined: either the window is at most 300 wide or at most
-            // 200 high, or r is true and 万能's sign is switched off.
+            // 200 high, or checkEnabled is true and 万能's sign is switched off.
             return null;
         }
         /// <summary>
