@@ -132,7 +132,7 @@ namespace ClipboardConversion
                     // keeps the loop going.
                     var entry = CodeTable.Find(item.value);
                     if (entry != null)
-                        result += textTemplate.Replace("{0}", entry.GetCode().ToString() ?? "");
+                        result += textTemplate.Replace("{0}", entry.GetCode().ToString());
                 }
             }
 
