@@ -1,6 +1,6 @@
 /*
- * Emoji folders under the program's folder, each ending in a separator: ExeDirPath7 holds the
- * emoji sources (<name>.lang), ExeDirPath8 the copies put on the clipboard (<code>.png).
+ * Emoji folders under the program's folder, each ending in a separator: EmojiDirectory holds the
+ * emoji sources (<name>.lang), CachedEmojiDirectory the copies put on the clipboard (<code>.png).
  */
 using System;
 using System.IO;
@@ -9,9 +9,9 @@ namespace AppEnvironment
 {
     class AppPaths
     {
-        public static readonly string ExeDirPath7 =
+        public static readonly string EmojiDirectory =
             Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins", "clipboard-emoji", "emoji") + Path.DirectorySeparatorChar;
-        public static readonly string ExeDirPath8 =
+        public static readonly string CachedEmojiDirectory =
             Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins", "clipboard-emoji", "cached_emoji") + Path.DirectorySeparatorChar;
     }
 }

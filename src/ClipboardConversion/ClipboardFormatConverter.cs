@@ -70,13 +70,13 @@ namespace ClipboardConversion
                 {
                     // Both the source location and the destination name come from CodeTable, and
                     // the destination is named after the entry's code. For example, a code of 42
-                    // gives ExeDirPath8 followed by 42.png.
+                    // gives CachedEmojiDirectory followed by 42.png.
                     string emojiUrl = CodeTable.BuildKeyUrl(item.value);
                     // An emoji with no source location adds nothing, so a list holding only such
                     // emoji reaches the null return below.
                     if (emojiUrl != null && emojiUrl != "")
                     {
-                        string emojiPath = AppPaths.ExeDirPath8 + CodeTable.Find(item.value).GetCode().ToString() + ".png";
+                        string emojiPath = AppPaths.CachedEmojiDirectory + CodeTable.Find(item.value).GetCode().ToString() + ".png";
                         // The copy happens only when the destination file is missing, so later
                         // conversions reuse the cached picture.
                         if (!File.Exists(emojiPath))

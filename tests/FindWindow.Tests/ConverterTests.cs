@@ -26,9 +26,9 @@ namespace FindWindow.Tests
         [Fact]
         public void EmojiSourceIsCopiedAsItsCodePng()
         {
-            string target = AppPaths.ExeDirPath8 + "10.png";
-            Directory.CreateDirectory(AppPaths.ExeDirPath7);
-            File.WriteAllBytes(AppPaths.ExeDirPath7 + "Menu_Start.lang", new byte[] { 1, 2, 3 });
+            string target = AppPaths.CachedEmojiDirectory + "10.png";
+            Directory.CreateDirectory(AppPaths.EmojiDirectory);
+            File.WriteAllBytes(AppPaths.EmojiDirectory + "Menu_Start.lang", new byte[] { 1, 2, 3 });
             File.Delete(target);
 
             string html = ClipboardFormatConverter.ConvertToHtml("[{\"type\":3,\"value\":\"Menu_Start\"}]").data;

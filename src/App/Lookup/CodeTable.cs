@@ -1,6 +1,6 @@
 /*
  * Maps topic names to entries that hold a kind and a numeric code, and turns a name into a file
- * path under AppEnvironment.AppPaths.ExeDirPath7. Callers can first recover a name from a file
+ * path under AppEnvironment.AppPaths.EmojiDirectory. Callers can first recover a name from a file
  * name or path with ExtractKey, which relies on GetBaseName for tagged names. With that name they
  * call Find to get the entry, BuildKeyUrl to get a "<name>.lang" path, or BuildCodeUrl to get a
  * "<code>.txt" path. Every method reads the one static dictionary, which its static initializer
@@ -753,16 +753,16 @@ namespace App.Lookup
 			return result;
 		}
 		/// <summary>
-		/// Membership is the only thing checked here; the entry's code is never read. ExeDirPath7
+		/// Membership is the only thing checked here; the entry's code is never read. EmojiDirectory
 		/// is joined to the name as a plain string with no separator added. For "Start_Menu" the
-		/// result is ExeDirPath7 + "Start_Menu.lang", and an unknown name returns "" instead.
+		/// result is EmojiDirectory + "Start_Menu.lang", and an unknown name returns "" instead.
 		/// </summary>
 		public static string BuildKeyUrl(string name)
 		{
 			string result;
 			if (CodeTable.entries.ContainsKey(name))
 			{
-				result = AppEnvironment.AppPaths.ExeDirPath7 + name + ".lang";
+				result = AppEnvironment.AppPaths.EmojiDirectory + name + ".lang";
 			}
 			else
 			{
@@ -772,7 +772,7 @@ namespace App.Lookup
 		}
 		/// <summary>
 		/// Swaps the name for its numeric code when forming the file name. For example, "Menu" maps
-		/// to code 50 and gives ExeDirPath7 + "50.txt", while "Start_Run" gives ExeDirPath7 +
+		/// to code 50 and gives EmojiDirectory + "50.txt", while "Start_Run" gives EmojiDirectory +
 		/// "19.txt". As in BuildKeyUrl, no separator is inserted, and an unknown name returns "".
 		/// </summary>
 		public static string BuildCodeUrl(string name)
@@ -780,7 +780,7 @@ namespace App.Lookup
 			string result;
 			if (CodeTable.entries.ContainsKey(name))
 			{
-				result = AppEnvironment.AppPaths.ExeDirPath7 + CodeTable.entries[name].GetCode().ToString() + ".txt";
+				result = AppEnvironment.AppPaths.EmojiDirectory + CodeTable.entries[name].GetCode().ToString() + ".txt";
 			}
 			else
 			{
