@@ -191,11 +191,11 @@ namespace ClipboardWriting
             // A positive handle means a window holds the clipboard. An information notification
             // then names that window's class and title, and the method returns true. Zero or less
             // returns false with no notice.
-            int status = ClipboardHelper.GetClipboardWindow();
+            int clipboardWindow = ClipboardHelper.GetClipboardWindow();
 
-            if (status > 0)
+            if (clipboardWindow > 0)
             {
-                Notifier.ShowNotification("已忽略", "((MsRdpClient7)_rdpClient).AdvancedSettings7.UGX1zOxyYK7:" + WindowHelper.GetWindowClassName(status) + ",((MsRdpClient7)_rdpClient).AdvancedSettings7.ClipboardRedirection:" + WindowHelper.GetWindowTitle(status), NotificationType.Information, 5, null);
+                Notifier.ShowNotification("已忽略", "((MsRdpClient7)_rdpClient).AdvancedSettings7.UGX1zOxyYK7:" + WindowHelper.GetWindowClassName(clipboardWindow) + ",((MsRdpClient7)_rdpClient).AdvancedSettings7.ClipboardRedirection:" + WindowHelper.GetWindowTitle(clipboardWindow), NotificationType.Information, 5, null);
                 return true;
             }
             return false;
